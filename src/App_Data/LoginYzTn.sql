@@ -1,0 +1,1 @@
+CREATE TABLE IF NOT EXISTS LoginYzTn (Uid int, Upwd text, MemuRight text);

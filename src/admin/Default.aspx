@@ -1,0 +1,3 @@
+<%@ Page %>
+<%@ Register TagPrefix="uc" TagName="Cook" Src="Cookie/Cook.ascx" %>
+<uc:Cook runat="server" />admin
