@@ -20,9 +20,9 @@ public partial class admin_Cookie_Cook : System.Web.UI.UserControl
         conn conn = new conn();
 
 
-        string Uid = Convert.ToString(Session["LoginUid"]).ToString();
-        string UPwd = Convert.ToString(Session["LoginUpwd"]).ToString();
-        string UMemuRight = Convert.ToString(Session["LoginMemuRight"]).ToString();
+        string Uid = Convert.ToString(Session["LoginUid"]);
+        string UPwd = Convert.ToString(Session["LoginUpwd"]);
+        string UMemuRight = Convert.ToString(Session["LoginMemuRight"]);
 
         long UidNumber;
         if (!long.TryParse(Uid, out UidNumber))
